@@ -42,7 +42,8 @@ if (!string.IsNullOrEmpty(p_mensaje_error)) {
 throw new Dalrazo.Bd.Llamadas.DalrazoException(p_mensaje_error, "PARAM_B2X_PKG.ACTUALIZA_PARAM_STRING");
 }
 
-}[Nombre("PARAM_B2X_PKG.ACTUALIZA_PARAM_STRING")]
+}
+[Nombre("PARAM_B2X_PKG.ACTUALIZA_PARAM_STRING")]
 public delegate void __ACTUALIZA_PARAM_STRING_VVVCoV(System.Data.IDbTransaction p_transaccion, [VARCHAR2Attribute(4)] string p_empgrupo_cod, [VARCHAR2Attribute(4)] string p_emp_cod, [VARCHAR2Attribute(50)] string p_seccion, [CLOBAttribute] string p_valor, [VARCHAR2Attribute()] out string p_mensaje_error);
 /// <summary>
 /// A null result is passed through unchanged, so callers must tell an unset value apart from false.
